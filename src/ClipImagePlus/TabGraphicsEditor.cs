@@ -112,6 +112,7 @@ namespace ClipImagePlus
             this.pictureBox1.BackgroundImage = new Bitmap(Screen.PrimaryScreen.WorkingArea.Width, Screen.PrimaryScreen.WorkingArea.Height);
             this.gr = Graphics.FromImage(this.pictureBox1.Image);
             this.editg = this.pictureBox1.Image;
+            this.UndoList = new Bitmap[this.undomax];
             // This is turned off so the form can be hosted as a child tab inside another
             // container.
             this.TopLevel = false;
@@ -772,9 +773,7 @@ namespace ClipImagePlus
                                 }
                                 else if (x + w >= this.SourceGraphic.Width)
                                 {
-                                    // Unlike the plain branch, the width here is trimmed by one
-                                    // more pixel when the region reaches the right edge.
-                                    w = w - (x + w - this.SourceGraphic.Width) - 1;
+                                    w = w - (x + w - this.SourceGraphic.Width);
                                 }
                                 if (y < 0)
                                 {
@@ -817,10 +816,7 @@ namespace ClipImagePlus
                                     if (this.DrawStringSetting.ArrowDraw)
                                     {
                                         SizeF sizef = g.MeasureString(this.DrawStringSetting.DrawWord, this.DrawStringSetting.DrawFont);
-                                        // This branch sizes the background box at
-                                        // PreviewSetting.DrawPos but draws the text at
-                                        // DrawStringSetting.DrawPos.
-                                        g.FillRectangle(new SolidBrush(this.DrawStringSetting.BackGroundColor), this.PreviewSetting.DrawPos.X, this.PreviewSetting.DrawPos.Y, sizef.Width, sizef.Height);
+                                        g.FillRectangle(new SolidBrush(this.DrawStringSetting.BackGroundColor), this.DrawStringSetting.DrawPos.X, this.DrawStringSetting.DrawPos.Y, sizef.Width, sizef.Height);
                                         g.DrawString(this.DrawStringSetting.DrawWord, this.DrawStringSetting.DrawFont, new SolidBrush(this.DrawStringSetting.DrawColor), this.DrawStringSetting.DrawPos.X, this.DrawStringSetting.DrawPos.Y);
                                         this.drawstringset.ArrowDraw = false;
                                         this.Edited = true;

@@ -9,7 +9,7 @@ namespace ClipImagePlus.ColorPicker
     public class PickerDialog : Form
     {
         /// <summary>選択された色</summary>
-        public Color SelectedColor;
+        public Color SelectedColor { get; private set; }
 
         public void SetColor(Color color)
         {
