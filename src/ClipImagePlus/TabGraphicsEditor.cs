@@ -1517,7 +1517,7 @@ namespace ClipImagePlus
 
             // This finds the first empty slot; redo is possible only if a snapshot exists beyond
             // UndoIndex + 1.
-            while (this.UndoList[i] != null && i < this.undomax - 1)
+            while (i < this.undomax && this.UndoList[i] != null)
             {
                 i++;
             }
