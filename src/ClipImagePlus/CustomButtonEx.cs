@@ -99,11 +99,15 @@ namespace ClipImagePlus
 			}
 			stringFormat.Alignment = System.Drawing.StringAlignment.Center;
 			stringFormat.LineAlignment = System.Drawing.StringAlignment.Center;
-			graph.DrawString(Text, this.Font, new SolidBrush(this.ForeColor), tRect, stringFormat);
+			using (SolidBrush brush = new SolidBrush(this.ForeColor)) {
+				graph.DrawString(Text, this.Font, brush, tRect, stringFormat);
+			}
+			stringFormat.Dispose();
 
 			e.Graphics.DrawImage(Bmp, 0, 0);
 
 			graph.Dispose();
+			Bmp.Dispose();
 			base.OnPaint(e);
 
 		}

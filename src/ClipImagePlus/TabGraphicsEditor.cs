@@ -222,11 +222,11 @@ namespace ClipImagePlus
         {
             get
             {
-                return TabGraphicsEditor.ViewerImage.Times;
+                return this.viewerimage.Times;
             }
             set
             {
-                TabGraphicsEditor.ViewerImage.Times = value;
+                this.viewerimage.Times = value;
                 // Re-pushing the unscaled source is what gives the correct zoomed view. Without
                 // it, the view would be rescaled from the previous zoomed bitmap and would grow by
                 // both factors.
@@ -235,11 +235,11 @@ namespace ClipImagePlus
             }
         }
 
-        public static class ViewerImage
+        public class ViewerImage
         {
-            private static int _Times = 1;
+            private int _Times = 1;
 
-            public static int Times
+            public int Times
             {
                 get
                 {
@@ -255,9 +255,9 @@ namespace ClipImagePlus
                 }
             }
 
-            private static System.Drawing.Bitmap _ViewerBitmap = new Bitmap(1, 1);
+            private System.Drawing.Bitmap _ViewerBitmap = new Bitmap(1, 1);
 
-            public static System.Drawing.Bitmap ViewerBitmap
+            public System.Drawing.Bitmap ViewerBitmap
             {
                 get
                 {
@@ -269,12 +269,14 @@ namespace ClipImagePlus
                     // 100x80 source at Times 3 becomes 300x240. Nearest-neighbour interpolation
                     // keeps each source pixel a solid Times x Times block, so zoomed edits stay
                     // pixel-exact.
+                    Bitmap previous = _ViewerBitmap;
                     _ViewerBitmap = new Bitmap(value.Width * Times, value.Height * Times);
                     using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(_ViewerBitmap))
                     {
                         g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                         g.DrawImage(value, 0, 0, value.Width * Times, value.Height * Times);
                     }
+                    previous.Dispose();
                 }
             }
         }
@@ -284,6 +286,7 @@ namespace ClipImagePlus
         #region GraphicsData
         private Image sourcegraphic;
         private Graphics gr;
+        private ViewerImage viewerimage = new ViewerImage();
 
         public event EventHandler EditedGraphic;
 
@@ -332,9 +335,12 @@ namespace ClipImagePlus
                 // never shares pixels with the source image. The same zoomed bitmap is used both
                 // as background and as image, so the picture box auto-sizes to the zoomed
                 // dimensions.
-                TabGraphicsEditor.ViewerImage.ViewerBitmap = new Bitmap(value);
-                this.pictureBox1.BackgroundImage = TabGraphicsEditor.ViewerImage.ViewerBitmap;
-                this.pictureBox1.Image = TabGraphicsEditor.ViewerImage.ViewerBitmap;
+                using (Bitmap copy = new Bitmap(value))
+                {
+                    this.viewerimage.ViewerBitmap = copy;
+                }
+                this.pictureBox1.BackgroundImage = this.viewerimage.ViewerBitmap;
+                this.pictureBox1.Image = this.viewerimage.ViewerBitmap;
                 this.pictureBox1.Refresh();
                 this.iconbox.Refresh();
                 this.RaiseEditedGraphic();
@@ -357,8 +363,8 @@ namespace ClipImagePlus
             set
             {
                 // Negative left and top values are clamped to 0, except -100, which is kept so the
-                // "no selection" marker survives. Right and bottom are clamped to the picture-box
-                // size, which is in zoomed pixels.
+                // "no selection" marker survives. Right and bottom are clamped to the image size,
+                // the picture-box size divided by Times.
                 int a = value.Left;
                 int b = value.Top;
                 int c = value.Right;
@@ -372,13 +378,13 @@ namespace ClipImagePlus
                 {
                     b = 0;
                 }
-                if (c > this.pictureBox1.Width)
+                if (c > this.pictureBox1.Width / this.Times)
                 {
-                    c = this.pictureBox1.Width;
+                    c = this.pictureBox1.Width / this.Times;
                 }
-                if (d > this.pictureBox1.Height)
+                if (d > this.pictureBox1.Height / this.Times)
                 {
-                    d = this.pictureBox1.Height;
+                    d = this.pictureBox1.Height / this.Times;
                 }
                 this.selrect = this.GetRect(new Point(a, b), new Point(c, d));
                 this.pictureBox1.Refresh();
@@ -633,10 +639,10 @@ namespace ClipImagePlus
             {
                 Pen pen = new Pen(Color.FromArgb(128, Color.Black), 2);
                 // selrect is stored in source pixels, so it is scaled by Times for display.
-                e.Graphics.DrawRectangle(pen, new Rectangle(this.selrect.X * TabGraphicsEditor.ViewerImage.Times, this.selrect.Y * TabGraphicsEditor.ViewerImage.Times, this.selrect.Width * TabGraphicsEditor.ViewerImage.Times, this.selrect.Height * TabGraphicsEditor.ViewerImage.Times));
+                e.Graphics.DrawRectangle(pen, new Rectangle(this.selrect.X * this.viewerimage.Times, this.selrect.Y * this.viewerimage.Times, this.selrect.Width * this.viewerimage.Times, this.selrect.Height * this.viewerimage.Times));
                 pen.Color = Color.FromArgb(128, Color.White);
                 pen.DashStyle = DashStyle.Dot;
-                e.Graphics.DrawRectangle(pen, new Rectangle(this.selrect.X * TabGraphicsEditor.ViewerImage.Times, this.selrect.Y * TabGraphicsEditor.ViewerImage.Times, this.selrect.Width * TabGraphicsEditor.ViewerImage.Times, this.selrect.Height * TabGraphicsEditor.ViewerImage.Times));
+                e.Graphics.DrawRectangle(pen, new Rectangle(this.selrect.X * this.viewerimage.Times, this.selrect.Y * this.viewerimage.Times, this.selrect.Width * this.viewerimage.Times, this.selrect.Height * this.viewerimage.Times));
             }
         }
 
@@ -693,7 +699,11 @@ namespace ClipImagePlus
                             }
                             //これ以下だと見づらくなる。もっと小さいと落ちます。
                             if (w < 3 || h < 3) return;
-                            g.DrawImage(this.Mosaic(((Bitmap)this.SourceGraphic).Clone(new Rectangle(x, y, w, h), this.SourceGraphic.PixelFormat)), x, y);
+                            using (Bitmap region = ((Bitmap)this.SourceGraphic).Clone(new Rectangle(x, y, w, h), this.SourceGraphic.PixelFormat))
+                            using (Bitmap mosaic = this.Mosaic(region))
+                            {
+                                g.DrawImage(mosaic, x, y);
+                            }
                             break;
                         case DrawTool.Round:
                             g.DrawEllipse(new Pen(this.DrawColor, this.LineWidth), drawrect);
@@ -786,7 +796,11 @@ namespace ClipImagePlus
                                 }
                                 //これ以下だと見づらくなる。もっと小さいと落ちます。
                                 if (w < 3 || h < 3) return;
-                                g.DrawImage(this.Mosaic(((Bitmap)this.SourceGraphic).Clone(new Rectangle(x, y, w, h), this.SourceGraphic.PixelFormat)), x, y);
+                                using (Bitmap region = ((Bitmap)this.SourceGraphic).Clone(new Rectangle(x, y, w, h), this.SourceGraphic.PixelFormat))
+                                using (Bitmap mosaic = this.Mosaic(region))
+                                {
+                                    g.DrawImage(mosaic, x, y);
+                                }
                                 break;
                             case DrawTool.Round:
                                 g.DrawEllipse(new Pen(new LinearGradientBrush(new Rectangle(drawrect.X - 1, drawrect.Y - 1, drawrect.Width + 2, drawrect.Height + 2), this.DrawColor, this.SecondColor, this.GradientMode), this.LineWidth), drawrect);
@@ -842,11 +856,14 @@ namespace ClipImagePlus
             SizeF sizef = g.MeasureString(this.PreviewSetting.DrawWord, this.PreviewSetting.DrawFont);
             g.FillRectangle(new SolidBrush(this.PreviewSetting.BackGroundColor), this.PreviewSetting.DrawPos.X, this.PreviewSetting.DrawPos.Y, sizef.Width, sizef.Height);
             g.DrawString(this.PreviewSetting.DrawWord, this.PreviewSetting.DrawFont, new SolidBrush(this.PreviewSetting.DrawColor), this.PreviewSetting.DrawPos.X, this.PreviewSetting.DrawPos.Y);
+            g.Dispose();
         }
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
             Cursor cusor = Cursors.Default;
+            IntPtr oldcursor = this.HLinkCursor;
+            this.HLinkCursor = IntPtr.Zero;
 
             // '描画ツールにあわせてマウスポインタ表示
             switch (this.tool)
@@ -922,6 +939,10 @@ namespace ClipImagePlus
                     break;
             }
             this.Cursor = cusor;
+            if (oldcursor != IntPtr.Zero)
+            {
+                DestroyCursor(oldcursor);
+            }
 
             // The cursor is updated on every move, but drawing and previews happen only while the
             // left button is held.
@@ -1049,7 +1070,7 @@ namespace ClipImagePlus
                             {
                                 if (e.X / this.Times >= this.SelRect.Left + 1)
                                 {
-                                    if (e.X / this.Times > this.pictureBox1.Width)
+                                    if (e.X / this.Times > this.pictureBox1.Width / this.Times)
                                     {
                                         this.SelRect = this.GetRect(new Point(this.SelRect.X, this.SelRect.Y), new Point(this.SourceGraphic.Width, this.SelRect.Y + this.SelRect.Height));
                                     }
@@ -1077,9 +1098,9 @@ namespace ClipImagePlus
                             {
                                 if (e.Y / this.Times >= this.SelRect.Y + 1)
                                 {
-                                    if (e.Y / this.Times >= this.pictureBox1.Height)
+                                    if (e.Y / this.Times >= this.pictureBox1.Height / this.Times)
                                     {
-                                        this.SelRect = this.GetRect(new Point(this.SelRect.X, this.SelRect.Y), new Point(this.SelRect.X + this.SelRect.Width, this.pictureBox1.Height));
+                                        this.SelRect = this.GetRect(new Point(this.SelRect.X, this.SelRect.Y), new Point(this.SelRect.X + this.SelRect.Width, this.pictureBox1.Height / this.Times));
                                     }
                                     else
                                     {
@@ -1116,8 +1137,7 @@ namespace ClipImagePlus
                                         int tempX = e.X / this.Times;
                                         int tempY = e.Y / this.Times;
                                         // These limits are in source pixels (picture-box size
-                                        // divided by Times). The Right and Bottom cases compare
-                                        // against the unscaled picture-box size instead.
+                                        // divided by Times).
                                         if (tempX >= this.pictureBox1.Width / this.Times)
                                         {
                                             tempX = this.pictureBox1.Width / this.Times;
@@ -1213,6 +1233,7 @@ namespace ClipImagePlus
                             break;
 
                     }
+                    gg.Dispose();
 
                 }
                 finally
@@ -1410,7 +1431,9 @@ namespace ClipImagePlus
 
             tmpG.Dispose();
 
-            return new Bitmap(tmpBitmap);
+            Bitmap result = new Bitmap(tmpBitmap);
+            tmpBitmap.Dispose();
+            return result;
         }
         #endregion
 

@@ -13,8 +13,6 @@ namespace ClipImagePlus.Tests
         {
             TabGraphicsEditor editor = new TabGraphicsEditor();
             editor.SourceGraphic = source;
-            // Times is shared by every editor.
-            editor.Times = 1;
             return editor;
         }
 
@@ -43,8 +41,10 @@ namespace ClipImagePlus.Tests
             Bitmap source = Drive.Filled(20, 10, Color.White);
             source.SetPixel(3, 4, Color.Red);
             TabGraphicsEditor editor = NewEditor(source);
+            TabGraphicsEditor other = NewEditor(Drive.Filled(20, 20, Color.White));
             int edited = 0;
             editor.EditedGraphic += (s, e) => edited++;
+            Image before = editor.pictureBox1.Image;
 
             editor.Times = 3;
 
@@ -55,7 +55,13 @@ namespace ClipImagePlus.Tests
             Assert.Equal(Color.White.ToArgb(), shown.GetPixel(12, 14).ToArgb());
             Assert.Same(source, editor.iconbox.BackgroundImage);
             Assert.Equal(1, edited);
-            editor.Times = 1;
+            // The replaced view is released.
+            Assert.Throws<System.ArgumentException>(() => before.Width);
+
+            // The other editor keeps its own zoom, so its strokes land under the pointer.
+            other.DrawColor = Color.Red;
+            Drag(other, Tool.Fill, 2, 2, 8, 8);
+            AssertPixel(Color.Red, other, 6, 6);
         }
 
         [Fact]
@@ -207,6 +213,21 @@ namespace ClipImagePlus.Tests
 
             Drag(editor, Tool.Select, 25, 25, 200, 200);
             Assert.Equal(new Rectangle(40, 50, 60, 30), editor.SelRect);
+        }
+
+        [Fact]
+        public void SelectionAtZoomStaysInsideTheImage()
+        {
+            TabGraphicsEditor editor = NewEditor(Drive.Filled(20, 20, Color.White));
+            editor.Times = 2;
+            Drag(editor, Tool.Select, 10, 10, 80, 30);
+            Assert.Equal(new Rectangle(5, 5, 15, 10), editor.SelRect);
+            // The bottom edge, dragged below the image.
+            Drag(editor, Tool.Select, 20, 30, 20, 70);
+            Assert.Equal(new Rectangle(5, 5, 15, 15), editor.SelRect);
+
+            editor.TrimImage();
+            Assert.Equal(new Size(15, 15), editor.SourceGraphic.Size);
         }
 
         [Fact]
