@@ -37,7 +37,6 @@ namespace ClipImagePlus.Example
             {
                 this.editor.DrawColor = this.colorPalette.ClickedColor;
                 this.userPalette.AddUserColor(this.colorPalette.ClickedColor);
-                this.userPalette.Refresh();
             };
             this.Add(this.colorPalette);
             this.userPalette.Size = new Size(288, 66);

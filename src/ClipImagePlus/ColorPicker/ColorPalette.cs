@@ -446,7 +446,7 @@ namespace ClipImagePlus.ColorPicker
                 {
                     //四角を描く
                     e.Graphics.FillRectangle(
-                        new SolidBrush( Color.White ),
+                        Brushes.White,
                         new Rectangle(
                         x*BoxSize+LeftTop.X,
                         y*BoxSize+LeftTop.Y,
@@ -455,12 +455,15 @@ namespace ClipImagePlus.ColorPicker
                     // leaving a white border of two pixels on the top and left and one on the
                     // right and bottom. For cell 17 (column 1, row 1) the cell origin is (25, 41)
                     // and the swatch fills (27, 43) to (40, 56).
-                    e.Graphics.FillRectangle(
-                        new SolidBrush( AllColors[i] ),
-                        new Rectangle(
-                        x*BoxSize+LeftTop.X+2,
-                        y*BoxSize+LeftTop.Y+2,
-                        BoxSize-3,BoxSize-3));
+                    using( SolidBrush brush = new SolidBrush( AllColors[i] ) )
+                    {
+                        e.Graphics.FillRectangle(
+                            brush,
+                            new Rectangle(
+                            x*BoxSize+LeftTop.X+2,
+                            y*BoxSize+LeftTop.Y+2,
+                            BoxSize-3,BoxSize-3));
+                    }
                     // DrawRectangle with width BoxSize reaches one pixel past the cell, so for
                     // cell 17 the outline runs from 25 to 42. Column 2 starts at 42, so
                     // neighbouring cells share one outline line instead of drawing two.
@@ -491,26 +494,32 @@ namespace ClipImagePlus.ColorPicker
                 // A Salmon background replaces the white one of normal cells, so the thin borders
                 // around the swatch show the hover state.
                 e.Graphics.FillRectangle(
-                    new SolidBrush( Color.Salmon ),
+                    Brushes.Salmon,
                     new Rectangle(
                     x1*BoxSize+LeftTop.X,
                     y1*BoxSize+LeftTop.Y,
                     BoxSize,BoxSize));
-                e.Graphics.FillRectangle(
-                    new SolidBrush( AllColors[colorindex] ),
-                    new Rectangle(
-                    x1*BoxSize+LeftTop.X+2,
-                    y1*BoxSize+LeftTop.Y+2,
-                    BoxSize-3,BoxSize-3));
+                using( SolidBrush brush = new SolidBrush( AllColors[colorindex] ) )
+                {
+                    e.Graphics.FillRectangle(
+                        brush,
+                        new Rectangle(
+                        x1*BoxSize+LeftTop.X+2,
+                        y1*BoxSize+LeftTop.Y+2,
+                        BoxSize-3,BoxSize-3));
+                }
                 // This outline is one pixel larger than a normal cell's and drawn with a 2-pixel,
                 // half-transparent CornflowerBlue pen. Because it is drawn last, it overlaps the
                 // neighbouring outlines rather than being hidden by them.
-                e.Graphics.DrawRectangle(
-                    new Pen( Color.FromArgb( 128, Color.CornflowerBlue), 2.0f ) ,
-                    new Rectangle(
-                        x1*BoxSize+LeftTop.X,
-                        y1*BoxSize+LeftTop.Y,
-                        BoxSize+1,BoxSize+1));
+                using( Pen pen = new Pen( Color.FromArgb( 128, Color.CornflowerBlue), 2.0f ) )
+                {
+                    e.Graphics.DrawRectangle(
+                        pen,
+                        new Rectangle(
+                            x1*BoxSize+LeftTop.X,
+                            y1*BoxSize+LeftTop.Y,
+                            BoxSize+1,BoxSize+1));
+                }
             }
         }
         #endregion

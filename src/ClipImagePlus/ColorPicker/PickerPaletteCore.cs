@@ -71,8 +71,10 @@ namespace ClipImagePlus.ColorPicker {
 				if (colorindex != k) {
 					// Cell 17 sits in column 1, row 1, at (25, 25). Its colour is inset 2 pixels
 					// as a 6×6 square.
-					e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.White), new Rectangle(j * BoxSize + LeftTop.X, i * BoxSize + LeftTop.Y, BoxSize, BoxSize));
-					e.Graphics.FillRectangle(new SolidBrush(UserColors[k]), new Rectangle(j * BoxSize + LeftTop.X + 2, i * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+					e.Graphics.FillRectangle(System.Drawing.Brushes.White, new Rectangle(j * BoxSize + LeftTop.X, i * BoxSize + LeftTop.Y, BoxSize, BoxSize));
+					using (SolidBrush brush = new SolidBrush(UserColors[k])) {
+						e.Graphics.FillRectangle(brush, new Rectangle(j * BoxSize + LeftTop.X + 2, i * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+					}
 					e.Graphics.DrawRectangle(System.Drawing.Pens.CadetBlue, new Rectangle(j * BoxSize + LeftTop.X, i * BoxSize + LeftTop.Y, BoxSize, BoxSize));
 				}
 				j += 1;
@@ -86,9 +88,13 @@ namespace ClipImagePlus.ColorPicker {
 				// Index 35 maps to column 3, row 2.
 				int x = colorindex % 16;
 				int y = colorindex / 16;
-				e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.Salmon), new Rectangle(x * BoxSize + LeftTop.X + 0, y * BoxSize + LeftTop.Y + 0, BoxSize, BoxSize));
-				e.Graphics.FillRectangle(new SolidBrush(UserColors[colorindex]), new Rectangle(x * BoxSize + LeftTop.X + 2, y * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
-				e.Graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(128, System.Drawing.Color.CornflowerBlue), 2), new Rectangle(x * BoxSize + LeftTop.X + 0, y * BoxSize + LeftTop.Y + 0, BoxSize + 1, BoxSize + 1));
+				e.Graphics.FillRectangle(System.Drawing.Brushes.Salmon, new Rectangle(x * BoxSize + LeftTop.X + 0, y * BoxSize + LeftTop.Y + 0, BoxSize, BoxSize));
+				using (SolidBrush brush = new SolidBrush(UserColors[colorindex])) {
+					e.Graphics.FillRectangle(brush, new Rectangle(x * BoxSize + LeftTop.X + 2, y * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+				}
+				using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(128, System.Drawing.Color.CornflowerBlue), 2)) {
+					e.Graphics.DrawRectangle(pen, new Rectangle(x * BoxSize + LeftTop.X + 0, y * BoxSize + LeftTop.Y + 0, BoxSize + 1, BoxSize + 1));
+				}
 			}
 
 		}

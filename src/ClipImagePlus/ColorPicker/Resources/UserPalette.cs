@@ -220,6 +220,7 @@ namespace ClipImagePlus.ColorPicker.Resources
             Properties.Settings.Default.UserColorsStr = str;
             // Persists the list, so the next control created reads the new order.
             Properties.Settings.Default.Save();
+            this.Refresh();
         }
         #endregion
 
@@ -277,11 +278,14 @@ namespace ClipImagePlus.ColorPicker.Resources
                 if (this.colorindex != i)
                 {
                     //4色の塗りわけ
-                    e.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.White), new System.Drawing.Rectangle(x * BoxSize + LeftTop.X, y * BoxSize + LeftTop.Y, BoxSize, BoxSize));
+                    e.Graphics.FillRectangle(System.Drawing.Brushes.White, new System.Drawing.Rectangle(x * BoxSize + LeftTop.X, y * BoxSize + LeftTop.Y, BoxSize, BoxSize));
                     e.Graphics.DrawImage(backtrans, x * BoxSize + LeftTop.X + 2, y * BoxSize + LeftTop.Y + 2);
                     // The colour is inset by 2 pixels at a size of 14, leaving a white margin
                     // inside the CadetBlue border drawn next.
-                    e.Graphics.FillRectangle(new System.Drawing.SolidBrush(UserColors[i]), new System.Drawing.Rectangle(x * BoxSize + LeftTop.X + 2, y * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+                    using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(UserColors[i]))
+                    {
+                        e.Graphics.FillRectangle(brush, new System.Drawing.Rectangle(x * BoxSize + LeftTop.X + 2, y * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+                    }
                     //枠環
                     e.Graphics.DrawRectangle(System.Drawing.Pens.CadetBlue, new System.Drawing.Rectangle(x * BoxSize + LeftTop.X, y * BoxSize + LeftTop.Y, BoxSize, BoxSize));
                 }
@@ -303,12 +307,18 @@ namespace ClipImagePlus.ColorPicker.Resources
                 int x1 = colorindex % 16;
                 int y1 = colorindex / 16;
 
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.Salmon), new System.Drawing.Rectangle(x1 * BoxSize + LeftTop.X, y1 * BoxSize + LeftTop.Y, BoxSize, BoxSize));
+                e.Graphics.FillRectangle(System.Drawing.Brushes.Salmon, new System.Drawing.Rectangle(x1 * BoxSize + LeftTop.X, y1 * BoxSize + LeftTop.Y, BoxSize, BoxSize));
                 e.Graphics.DrawImage(backtrans, x1 * BoxSize + LeftTop.X + 2, y1 * BoxSize + LeftTop.Y + 2);
-                e.Graphics.FillRectangle(new System.Drawing.SolidBrush(UserColors[colorindex]), new System.Drawing.Rectangle(x1 * BoxSize + LeftTop.X + 2, y1 * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(UserColors[colorindex]))
+                {
+                    e.Graphics.FillRectangle(brush, new System.Drawing.Rectangle(x1 * BoxSize + LeftTop.X + 2, y1 * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
+                }
                 // A semi-transparent pen 2 pixels wide on a box one pixel larger makes the
                 // highlight spill past the cell border.
-                e.Graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.FromArgb(128, System.Drawing.Color.CornflowerBlue), 2), new System.Drawing.Rectangle(x1 * BoxSize + LeftTop.X, y1 * BoxSize + LeftTop.Y, BoxSize+1, BoxSize+1));
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(128, System.Drawing.Color.CornflowerBlue), 2))
+                {
+                    e.Graphics.DrawRectangle(pen, new System.Drawing.Rectangle(x1 * BoxSize + LeftTop.X, y1 * BoxSize + LeftTop.Y, BoxSize+1, BoxSize+1));
+                }
 
             }
         }
