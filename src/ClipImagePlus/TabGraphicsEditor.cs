@@ -735,7 +735,6 @@ namespace ClipImagePlus
                                 if (this.DrawStringSetting.ArrowDraw)
                                 {
                                     SizeF sizef = g.MeasureString(this.DrawStringSetting.DrawWord, this.DrawStringSetting.DrawFont);
-                                    SizeF size0 = g.MeasureString(" ", this.DrawStringSetting.DrawFont);
                                     g.FillRectangle(new SolidBrush(this.DrawStringSetting.BackGroundColor), this.DrawStringSetting.DrawPos.X, this.DrawStringSetting.DrawPos.Y, sizef.Width, sizef.Height);
                                     g.DrawString(this.DrawStringSetting.DrawWord, this.DrawStringSetting.DrawFont, new SolidBrush(this.DrawStringSetting.DrawColor), this.DrawStringSetting.DrawPos.X, this.DrawStringSetting.DrawPos.Y);
                                     // The flag is reset so that the next click does not draw the
@@ -861,84 +860,84 @@ namespace ClipImagePlus
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
-            Cursor cusor = Cursors.Default;
-            IntPtr oldcursor = this.HLinkCursor;
-            this.HLinkCursor = IntPtr.Zero;
+            Cursor cursor = Cursors.Default;
+            IntPtr oldcursor = this.HToolCursor;
+            this.HToolCursor = IntPtr.Zero;
 
             // '描画ツールにあわせてマウスポインタ表示
             switch (this.tool)
             {
                 case DrawTool.Pencil:
-                    this.HLinkCursor = LoadImage(IntPtr.Zero, "Resource\\Pen.cur", 0x2, 0, 0, 0x50);
-                    if (this.HLinkCursor != IntPtr.Zero)
+                    this.HToolCursor = LoadImage(IntPtr.Zero, "Resource\\Pen.cur", 0x2, 0, 0, 0x50);
+                    if (this.HToolCursor != IntPtr.Zero)
                     {
-                        cusor = new Cursor(this.HLinkCursor);
+                        cursor = new Cursor(this.HToolCursor);
                     }
                     break;
                 case DrawTool.Eraser:
-                    this.HLinkCursor = LoadImage(IntPtr.Zero, "Resource\\Eraser.cur", 0x2, 0, 0, 0x50);
-                    if (this.HLinkCursor != IntPtr.Zero)
+                    this.HToolCursor = LoadImage(IntPtr.Zero, "Resource\\Eraser.cur", 0x2, 0, 0, 0x50);
+                    if (this.HToolCursor != IntPtr.Zero)
                     {
-                        cusor = new Cursor(this.HLinkCursor);
+                        cursor = new Cursor(this.HToolCursor);
                     }
                     break;
                 case DrawTool.Fill:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.Square:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.Mosaic:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.Round:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.FillRound:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.Line:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.Arrow:
-                    cusor = Cursors.Cross;
+                    cursor = Cursors.Cross;
                     break;
                 case DrawTool.Word:
-                    this.HLinkCursor = LoadImage(IntPtr.Zero, "Resource\\Word.cur", 0x2, 0, 0, 0x50);
-                    if (this.HLinkCursor != IntPtr.Zero)
+                    this.HToolCursor = LoadImage(IntPtr.Zero, "Resource\\Word.cur", 0x2, 0, 0, 0x50);
+                    if (this.HToolCursor != IntPtr.Zero)
                     {
-                        cusor = new Cursor(this.HLinkCursor);
+                        cursor = new Cursor(this.HToolCursor);
                     }
                     break;
                 case DrawTool.Select:
                     SelectMode hovermode = this.SetTool(new Point(e.X, e.Y));
                     if (hovermode == SelectMode.Move)
                     {
-                        cusor = Cursors.SizeAll;
+                        cursor = Cursors.SizeAll;
                     }
                     else if (hovermode == SelectMode.Left | hovermode == SelectMode.Right)
                     {
-                        cusor = Cursors.SizeWE;
+                        cursor = Cursors.SizeWE;
                     }
                     else if (hovermode == SelectMode.Top | hovermode == SelectMode.Bottom)
                     {
-                        cusor = Cursors.SizeNS;
+                        cursor = Cursors.SizeNS;
                     }
                     else if (hovermode == SelectMode.TopLeft | hovermode == SelectMode.BottomRight)
                     {
-                        cusor = Cursors.SizeNWSE;
+                        cursor = Cursors.SizeNWSE;
                     }
                     else if (hovermode == SelectMode.TopRight | hovermode == SelectMode.BottomLeft)
                     {
-                        cusor = Cursors.SizeNESW;
+                        cursor = Cursors.SizeNESW;
                     }
                     else
                     {
-                        cusor = Cursors.Cross;
+                        cursor = Cursors.Cross;
                     }
                     break;
             }
-            this.Cursor = cusor;
+            this.Cursor = cursor;
             if (oldcursor != IntPtr.Zero)
             {
                 DestroyCursor(oldcursor);
@@ -964,18 +963,14 @@ namespace ClipImagePlus
                     g.SmoothingMode = this.Smoothingmode;
                     gg.SmoothingMode = this.Smoothingmode;
 
-                    // The Y coordinate here is divided by 2 and not by Times.
-                    Rectangle rReset = this.GetRect(new Point(this.posMouseDown.X / this.Times, this.posMouseDown.Y / this.Times), new Point(this.posPrevious.X / this.Times, this.posPrevious.Y / 2));
                     Rectangle rect1 = this.GetRect(new Point(this.posMouseDown.X / this.Times, this.posMouseDown.Y / this.Times), new Point(e.Location.X / this.Times, e.Location.Y / this.Times));
                     // LineWidth - LineWidth / 2 is the rounded-up half width; for example, width 5
                     // gives 3.
                     Rectangle r = this.GetRect(e.Location, new Point(e.Location.X + (this.LineWidth - this.LineWidth / 2), e.Location.Y + (this.LineWidth - this.LineWidth / 2)));
                     Pen pen0 = new Pen(new SolidBrush(Color.FromArgb(128, Color.BlueViolet)), 2);
-                    Rectangle r0 = new Rectangle(rReset.X * this.Times, rReset.Y * this.Times, rReset.Width * this.Times, rReset.Height * this.Times);
                     Rectangle r2 = new Rectangle(rect1.X * this.Times, rect1.Y * this.Times, rect1.Width * this.Times, rect1.Height * this.Times);
                     Point p0 = new Point(this.posPrevious.X / this.Times, this.posPrevious.Y / this.Times);
-                    Point p3 = new Point(e.Location.X, e.Location.Y);
-                    Point p = new Point(p3.X / this.Times, p3.Y / this.Times);
+                    Point p = new Point(e.Location.X / this.Times, e.Location.Y / this.Times);
                     Point p1 = new Point(this.posMouseDown.X / this.Times, this.posMouseDown.Y / this.Times);
 
                     switch (this.tool)
@@ -987,8 +982,8 @@ namespace ClipImagePlus
                             // joint.
                             g.DrawLine(new Pen(this.DrawColor, this.LineWidth), p0, p);
                             gg.DrawLine(new Pen(this.DrawColor, (this.LineWidth * this.Times)), this.posPrevious, e.Location);
-                            g.FillEllipse(new SolidBrush(this.DrawColor), new Rectangle(new Point(e.X / this.Times, e.Y / this.Times) - new Size((int)(this.LineWidth / 2), (int)(this.LineWidth / 2)), new Size(this.LineWidth, this.LineWidth)));
-                            gg.FillEllipse(new SolidBrush(this.DrawColor), new Rectangle(new Point(e.X, e.Y) - new Size((int)((this.LineWidth * this.Times) / 2), (int)((this.LineWidth * this.Times) / 2)), new Size(this.LineWidth * this.Times, this.LineWidth * this.Times)));
+                            g.FillEllipse(new SolidBrush(this.DrawColor), new Rectangle(new Point(e.X / this.Times, e.Y / this.Times) - new Size(this.LineWidth / 2, this.LineWidth / 2), new Size(this.LineWidth, this.LineWidth)));
+                            gg.FillEllipse(new SolidBrush(this.DrawColor), new Rectangle(new Point(e.X, e.Y) - new Size(this.LineWidth * this.Times / 2, this.LineWidth * this.Times / 2), new Size(this.LineWidth * this.Times, this.LineWidth * this.Times)));
                             this.SourceGraphic = this.SourceGraphic; //更新
                             this.Edited = true;
                             break;
@@ -1192,10 +1187,8 @@ namespace ClipImagePlus
                             }
                             else if (this.selmode == SelectMode.Move)
                             {
-                                int tempX = this.SelRect.Left;
-                                int tempY = this.SelRect.Top;
-                                tempX = e.X / this.Times - this.RectPos.X;
-                                tempY = e.Y / this.Times - this.RectPos.Y;
+                                int tempX = e.X / this.Times - this.RectPos.X;
+                                int tempY = e.Y / this.Times - this.RectPos.Y;
                                 if (tempX < 0)
                                 {
                                     tempX = 0;
@@ -1240,7 +1233,7 @@ namespace ClipImagePlus
                 {
                     if (g != null)
                     {
-                        ((IDisposable)g).Dispose();
+                        g.Dispose();
                     }
                 }
             }
@@ -1463,7 +1456,7 @@ namespace ClipImagePlus
         {
         }
 
-        #region UndoContril
+        #region UndoControl
 
         public void UndoListClear()
         {
@@ -1592,7 +1585,7 @@ namespace ClipImagePlus
         private static extern IntPtr LoadImage(IntPtr hinst, string lpszName, uint uType, int cxDesired, int cyDesired, uint fuLoad);
         [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
         private static extern IntPtr LoadImage(IntPtr hinst, IntPtr lpszName, uint uType, int cxDesired, int cyDesired, uint fuLoad);
-        private IntPtr HLinkCursor;
+        private IntPtr HToolCursor;
 
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         private static extern bool DestroyCursor(IntPtr hCursor);
