@@ -53,9 +53,9 @@ namespace ClipImagePlus.ColorPicker {
 		}
 
 		private void RaisePaletteClicked(System.Drawing.Color color) {
-			System.EventArgs PaletteClicked = new System.EventArgs();
+			System.EventArgs e = new System.EventArgs();
 			ClickedColor = color;
-			OnPaletteClicked(PaletteClicked);
+			OnPaletteClicked(e);
 		}
 
 		//*****************************************************************************
@@ -63,8 +63,8 @@ namespace ClipImagePlus.ColorPicker {
 		//*****************************************************************************
 		protected override void OnPaint(PaintEventArgs e) {
 			base.OnPaint(e);
-			int j = 00;
-			int i = 00;
+			int j = 0;
+			int i = 0;
 			// The highlighted cell is skipped here and drawn last, so its wider frame lands on top
 			// of its neighbours.
 			for (int k = 0; k <= UserColors.Length - 1; k++) {
@@ -88,12 +88,12 @@ namespace ClipImagePlus.ColorPicker {
 				// Index 35 maps to column 3, row 2.
 				int x = colorindex % 16;
 				int y = colorindex / 16;
-				e.Graphics.FillRectangle(System.Drawing.Brushes.Salmon, new Rectangle(x * BoxSize + LeftTop.X + 0, y * BoxSize + LeftTop.Y + 0, BoxSize, BoxSize));
+				e.Graphics.FillRectangle(System.Drawing.Brushes.Salmon, new Rectangle(x * BoxSize + LeftTop.X, y * BoxSize + LeftTop.Y, BoxSize, BoxSize));
 				using (SolidBrush brush = new SolidBrush(UserColors[colorindex])) {
 					e.Graphics.FillRectangle(brush, new Rectangle(x * BoxSize + LeftTop.X + 2, y * BoxSize + LeftTop.Y + 2, BoxSize - 3, BoxSize - 3));
 				}
 				using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(128, System.Drawing.Color.CornflowerBlue), 2)) {
-					e.Graphics.DrawRectangle(pen, new Rectangle(x * BoxSize + LeftTop.X + 0, y * BoxSize + LeftTop.Y + 0, BoxSize + 1, BoxSize + 1));
+					e.Graphics.DrawRectangle(pen, new Rectangle(x * BoxSize + LeftTop.X, y * BoxSize + LeftTop.Y, BoxSize + 1, BoxSize + 1));
 				}
 			}
 
@@ -117,7 +117,7 @@ namespace ClipImagePlus.ColorPicker {
 			int x = e.X - this.LeftTop.X;
 			int y = e.Y - this.LeftTop.Y;
 			// 外部エリア
-			if (((x < 00) | (y < 00))) {
+			if (((x < 0) | (y < 0))) {
 				this.colorindex = -1;
 				this.Cursor = Cursors.Default;
 				this.Refresh();
