@@ -40,7 +40,7 @@ namespace ClipImagePlus
             }
 
             // max cannot be zero here because it differs from min.
-            S = (int)((max - min) * 255 / (double)max);
+            S = (int)((max - min) * 255 / max);
 
             H = 0;
 
@@ -76,7 +76,7 @@ namespace ClipImagePlus
         }
         public static Color FromRgb(HSV hsv)
         {
-            return ClipImagePlus.HSV.FromRgb(hsv.H, hsv.S, hsv.V);
+            return FromRgb(hsv.H, hsv.S, hsv.V);
         }
 
         /// <summary>
@@ -93,9 +93,9 @@ namespace ClipImagePlus
             int Hi = (int)(Math.Floor(h / 60.0)) % 6;
             float f = h / 60.0f - Hi;
 
-            float p = ((float)v / 255f) * (1 - ((float)s / 255f));
-            float q = ((float)v / 255f) * (1 - f * ((float)s / 255f));
-            float t = ((float)v / 255f) * (1 - (1 - f) * ((float)s / 255f));
+            float p = (v / 255f) * (1 - (s / 255f));
+            float q = (v / 255f) * (1 - f * (s / 255f));
+            float t = (v / 255f) * (1 - (1 - f) * (s / 255f));
 
             p *= 255f;
             q *= 255f;
