@@ -71,11 +71,10 @@ namespace ClipImagePlus
 			}
 		}
 		protected override void OnPaint(PaintEventArgs e) {
-			Rectangle r1 = this.ClientRectangle;
 			// The button and its text go to an offscreen ARGB buffer that is then drawn over the
 			// parent background. A zero-width or zero-height client area makes this constructor
 			// throw.
-			Bitmap Bmp = new Bitmap(r1.Width, this.ClientRectangle.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+			Bitmap Bmp = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 			Graphics graph = Graphics.FromImage(Bmp);
 			// This is a static setting: button renderers across the application use visual styles
 			// only when the application has them enabled.
