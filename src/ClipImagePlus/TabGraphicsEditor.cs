@@ -1400,7 +1400,7 @@ namespace ClipImagePlus
         {
             Bitmap tmpBitmap = new Bitmap(SourceBitmap);
             Graphics tmpG = Graphics.FromImage(tmpBitmap);
-            MosaicData MosaicGlobal = new MosaicData();
+            MosaicData mosaicData = new MosaicData();
 
             for (int W = 0; W < tmpBitmap.Width / 3; W++)
             {
@@ -1408,17 +1408,17 @@ namespace ClipImagePlus
                 {
                     // Pixels are read from the same bitmap being painted, which is safe because
                     // each cell is read before it is filled and cells do not overlap.
-                    MosaicGlobal.TopLeft = tmpBitmap.GetPixel(W * 3, H * 3);
-                    MosaicGlobal.TopCenter = tmpBitmap.GetPixel(W * 3 + 1, H * 3);
-                    MosaicGlobal.TopRight = tmpBitmap.GetPixel(W * 3 + 2, H * 3);
-                    MosaicGlobal.MiddleLeft = tmpBitmap.GetPixel(W * 3, H * 3 + 1);
-                    MosaicGlobal.MiddleCenter = tmpBitmap.GetPixel(W * 3 + 1, H * 3 + 1);
-                    MosaicGlobal.MiddleRight = tmpBitmap.GetPixel(W * 3 + 2, H * 3 + 1);
-                    MosaicGlobal.BottomLeft = tmpBitmap.GetPixel(W * 3, H * 3 + 2);
-                    MosaicGlobal.BottomCenter = tmpBitmap.GetPixel(W * 3 + 1, H * 3 + 2);
-                    MosaicGlobal.BottomRight = tmpBitmap.GetPixel(W * 3 + 2, H * 3 + 2);
-                    MosaicGlobal.SetAverage();
-                    tmpG.FillRectangle(new SolidBrush(MosaicGlobal.AverageColor), W * 3, H * 3, 3, 3);
+                    mosaicData.TopLeft = tmpBitmap.GetPixel(W * 3, H * 3);
+                    mosaicData.TopCenter = tmpBitmap.GetPixel(W * 3 + 1, H * 3);
+                    mosaicData.TopRight = tmpBitmap.GetPixel(W * 3 + 2, H * 3);
+                    mosaicData.MiddleLeft = tmpBitmap.GetPixel(W * 3, H * 3 + 1);
+                    mosaicData.MiddleCenter = tmpBitmap.GetPixel(W * 3 + 1, H * 3 + 1);
+                    mosaicData.MiddleRight = tmpBitmap.GetPixel(W * 3 + 2, H * 3 + 1);
+                    mosaicData.BottomLeft = tmpBitmap.GetPixel(W * 3, H * 3 + 2);
+                    mosaicData.BottomCenter = tmpBitmap.GetPixel(W * 3 + 1, H * 3 + 2);
+                    mosaicData.BottomRight = tmpBitmap.GetPixel(W * 3 + 2, H * 3 + 2);
+                    mosaicData.SetAverage();
+                    tmpG.FillRectangle(new SolidBrush(mosaicData.AverageColor), W * 3, H * 3, 3, 3);
                 }
             }
 
